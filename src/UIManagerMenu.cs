@@ -1495,8 +1495,8 @@ public void bolumegirisdeneme(){
 	award1sound.Play();
 	}
 public void butunarabalariac(){
-PlayerPrefs.SetString("hangiarabalaracik","11111111111111");
-    for(var i=0; i<14; i++){
+PlayerPrefs.SetString("hangiarabalaracik","111111111111111");
+    for(var i=0; i<15; i++){
     hangiarabalaracik[i]=1;
     }
 }
