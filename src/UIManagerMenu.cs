@@ -1039,6 +1039,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener
 		}
 		}
 		}else{
+        aracrenkleristring="00000000";
 		for(var i=0; i<8; i++){
 		aracrenkleriacikolanlar[i]=0;
 		renkkilitleri[i].SetActive(true);

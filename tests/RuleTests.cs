@@ -26,9 +26,10 @@ public class RuleTests : MenuTest
 		PlayerPrefs.SetString("hangiarabalaracik", "110000000000000");
 		Start("siyahrenk", "arabadegistir 2");
 		Assert.True(menu.renkkilitleri[0].activeSelf);
-		Run("siyahrenk", "arabadegistir 1");
-		Assert.False(menu.renkkilitleri[0].activeSelf);
-		Assert.Equal(600, menu.money);
+		Run("turuncurenk");
+		Assert.Equal("10000000", PlayerPrefs.GetString("aracrenkleri1"));
+		Assert.Equal("01000000", PlayerPrefs.GetString("aracrenkleri2"));
+		Assert.Equal(500, menu.money);
 	}
 
 	[Fact]
