@@ -5,7 +5,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using PlayGames;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -141,14 +140,7 @@ public static class Scene
 				var method = typeof(UIManagerMenu).GetMethod(word[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
 					?? throw new ArgumentException("no such button: " + word[0]);
 				var args = method.GetParameters().Select((p, i) => Convert.ChangeType(word[i + 1], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
-				try
-				{
-					method.Invoke(menu, args);
-				}
-				catch (TargetInvocationException e)
-				{
-					ExceptionDispatchInfo.Throw(e.InnerException);
-				}
+				method.Invoke(menu, BindingFlags.DoNotWrapExceptions, null, args, null);
 				NextScene();
 				break;
 		}

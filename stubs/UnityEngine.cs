@@ -6,7 +6,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -106,17 +105,8 @@ namespace UnityEngine
 			public IEnumerator routine;
 		}
 
-		public void SendMessage(string method)
-		{
-			try
-			{
-				GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
-			}
-			catch (TargetInvocationException e)
-			{
-				ExceptionDispatchInfo.Throw(e.InnerException);
-			}
-		}
+		public void SendMessage(string method) =>
+			GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, BindingFlags.DoNotWrapExceptions, null, null, null);
 
 		public void InvokeRepeating(string method, float time, float repeatRate) =>
 			jobs.Add(new Job { owner = this, method = method, due = Time.time + time, repeat = repeatRate });
