@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.IO;
 using System.Text;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -243,6 +244,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener
 		}
 		kilitresmiobject.SetActive(false);
 		music=musicobject.GetComponent<AudioSource>();
+		music.mute=!muzikacikmi;
 		
 		
 		
@@ -562,7 +564,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener
         	wheelfortunehazirmi=false;
         }
         }
-        music.mute=false;
+        music.mute=!muzikacikmi;
 		wheelfortunehazirmi=false;
         }
 		}
@@ -1123,10 +1125,12 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener
 	}
 	public void musicopen(){
 	music.mute=false;
+	muzikacikmi=true;
 	PlayerPrefs.SetInt("muzikacikmi",1);
 	}
 	public void musicclose(){
 	music.mute=true;
+	muzikacikmi=false;
 	PlayerPrefs.SetInt("muzikacikmi",0);
 	}
 	public void graphicfast(){
@@ -1273,7 +1277,13 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener
 	nextanim.Play("nextbuttontersi");
 	hediyeanim.Play("hediyebuttontersi");
 	hediyepanelianim.Play("hediyepaneliduzu");
-	string html = GetHtmlFromUri("http://google.com");
+	StartCoroutine(internetkontrol());
+	IEnumerator internetkontrol(){
+	Task<string> istek = Task.Run(() => GetHtmlFromUri("http://google.com"));
+	while(!istek.IsCompleted){
+	yield return null;
+	}
+	string html = istek.Result;
      if (html == string.Empty)
      {
      }
@@ -1288,6 +1298,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener
 	}
 	if(!PlayerPrefs.HasKey("youtubebutton")){
 	youtubebutton.GetComponent<Button>().interactable=true;
+	}
 	}
 	}
 	}

@@ -145,6 +145,8 @@ public class JobTests : MenuTest
 	{
 		Google.answer = "<!doctype html><html itemscope=\"\" itemtype=\"http://schema.org/WebPage\" lang=\"en\">";
 		Start("hediyebutton");
+		Assert.False(menu.facebookbutton.GetComponent<Button>().interactable);
+		Answered();
 		Assert.True(menu.facebookbutton.GetComponent<Button>().interactable);
 		Assert.True(menu.youtubebutton.GetComponent<Button>().interactable);
 		Assert.True(menu.hediyevideobutton.GetComponent<Button>().interactable);
@@ -154,6 +156,7 @@ public class JobTests : MenuTest
 		Assert.Contains("hediyepanelianim: plays hediyepanelitersi", liked);
 		Assert.Equal(8000, menu.money);
 		Start("hediyebutton");
+		Answered();
 		Assert.False(menu.facebookbutton.GetComponent<Button>().interactable);
 		Assert.False(menu.youtubebutton.GetComponent<Button>().interactable);
 	}

@@ -43,6 +43,12 @@ public abstract class MenuTest : IDisposable
 		return output.ToString();
 	}
 
+	protected void Answered()
+	{
+		Thread.Sleep(1000);
+		Run("wait 0.02");
+	}
+
 	protected static void Yesterday()
 	{
 		PlayerPrefs.SetString("eskisistemsaati", DateTime.Now.ToString("HH:mm:ss"));
@@ -66,6 +72,7 @@ public static class Google
 				using var client = listener.AcceptTcpClient();
 				var stream = client.GetStream();
 				stream.Read(new byte[4096]);
+				Thread.Sleep(200);
 				var body = Encoding.UTF8.GetBytes(answer);
 				stream.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n").Concat(body).ToArray());
 			}

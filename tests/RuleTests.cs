@@ -101,6 +101,7 @@ public class RuleTests : MenuTest
 	{
 		Google.answer = "<html><body>Sign in to this network</body></html>";
 		Start("hediyebutton");
+		Answered();
 		Assert.False(menu.facebookbutton.GetComponent<Button>().interactable);
 		Assert.False(menu.hediyevideobutton.GetComponent<Button>().interactable);
 	}
