@@ -1087,9 +1087,9 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener
 	farizleri=GameObject.FindGameObjectsWithTag("lightbeam");
 	farizleri[0].GetComponent<MeshRenderer>().enabled=true;
 	farizleri[1].GetComponent<MeshRenderer>().enabled=true;
-	StartCoroutine(Example());
+	StartCoroutine(farkapat());
 	}
-    IEnumerator Example()
+    IEnumerator farkapat()
     {
         yield return new WaitForSeconds(.3f);
 	farlar=GameObject.FindGameObjectsWithTag("farlar");
