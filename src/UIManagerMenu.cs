@@ -1022,7 +1022,7 @@ public class UIManagerMenu : MonoBehaviour, IStoreListener
 	videoimagebuy.SetActive(false);
     goldimagebuy.SetActive(true);
 	kilitresmiobject.SetActive(true);
-	aracfiyatlaritext.text=aracfiyatlari[hangiaraba-1].ToString();
+	aracfiyatlaritext.text=aracfiyatlari[hangiaraba-1];
 	coloranim.Play("colorbuttontersi");
 	nextanim.Play("nextbuttontersi");
 	sharebuttonanim.Play("sharebuttontersi");
