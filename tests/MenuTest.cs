@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -45,8 +46,12 @@ public abstract class MenuTest : IDisposable
 
 	protected void Answered()
 	{
-		Thread.Sleep(1000);
-		Run("wait 0.02");
+		var jobs = (IList)typeof(MonoBehaviour).GetField("jobs", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		while (jobs.Cast<object>().Any(job => job.GetType().GetField("routine").GetValue(job) != null))
+		{
+			Thread.Sleep(20);
+			Run("wait 0.02");
+		}
 	}
 
 	protected static void Yesterday()
