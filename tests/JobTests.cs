@@ -25,7 +25,7 @@ public class JobTests : MenuTest
 		Assert.Equal(menu.playsprite, menu.sehirkilitleri[2].GetComponent<Image>().sprite);
 		Assert.Equal(0.5f, menu.musicobject.GetComponent<AudioSource>().volume);
 		Assert.Equal(0.4f, menu.clicksound.volume);
-		Assert.Equal(new Color32(251, 165, 0, 255), (Color)menu.accimage.GetComponent<Image>().color);
+		Assert.Equal(new Color32(251, 165, 0, 255), menu.accimage.GetComponent<Image>().color);
 		Assert.Equal(menu.dilflags[1], menu.dilbutton.GetComponent<Image>().sprite);
 		Assert.Equal("7", menu.textvideoust.text);
 		Assert.DoesNotContain("kilitresmi: shown", Run("arabadegistir 3"));

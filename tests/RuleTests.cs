@@ -70,7 +70,7 @@ public class RuleTests : MenuTest
 		{
 			Run(countries[i]);
 			Assert.True(menu.haritalar[i].activeSelf);
-			Assert.Equal((Color)new Color32(116, 116, 116, 255), menu.ulkebutonlar[i].GetComponent<Image>().color);
+			Assert.Equal(new Color32(116, 116, 116, 255), menu.ulkebutonlar[i].GetComponent<Image>().color);
 			Assert.Single(menu.haritalar, m => m.activeSelf);
 		}
 	}
